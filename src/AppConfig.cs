@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using System.Xml.Serialization;
-using DE.Ralmebex;
+using DE.Oneshell;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
