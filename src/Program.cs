@@ -75,6 +75,8 @@ namespace InsideSearch
                 // "a\r\nb\r\n".
                 lsbResult.Append("\r\n");
             }
+            // Closing the reader frees the response, without which a later request waits for a connection.
+            loSR.Close();
 
             strResult = lsbResult.ToString();
 
