@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
-using DE.Oneshell;
 using Xunit;
 
 namespace InsideSearch.Tests
