@@ -62,21 +62,24 @@ namespace InsideSearch
 
             string strResult = null;
             WebRequest loReq = System.Net.WebRequest.Create(url);
-            WebResponse loResp = loReq.GetResponse();
-            // ASCII decoding turns any byte above 127 into '?'.
-            StreamReader loSR = new
-                  StreamReader(loResp.GetResponseStream(), Encoding.ASCII);
-
             StringBuilder lsbResult = new StringBuilder();
-            while (-1 != loSR.Peek())
+            // Disposing the reader and the response frees the connection, also when reading throws;
+            // without that a later request waits for one.
+            using (WebResponse loResp = loReq.GetResponse())
+            using (StreamReader loSR = new
+                  StreamReader(loResp.GetResponseStream(), Encoding.UTF8))
             {
-                lsbResult.Append(loSR.ReadLine());
-                // Every line, including the last, ends with "\r\n", so "a\nb" comes back as
-                // "a\r\nb\r\n".
-                lsbResult.Append("\r\n");
+                string lsLine;
+                // ReadLine gives null only at the end of the answer; Peek gives -1 as soon as the
+                // part that has arrived so far is read.
+                while (null != (lsLine = loSR.ReadLine()))
+                {
+                    lsbResult.Append(lsLine);
+                    // Every line, including the last, ends with "\r\n", so "a\nb" comes back as
+                    // "a\r\nb\r\n".
+                    lsbResult.Append("\r\n");
+                }
             }
-            // Closing the reader frees the response, without which a later request waits for a connection.
-            loSR.Close();
 
             strResult = lsbResult.ToString();
 
