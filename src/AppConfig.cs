@@ -61,17 +61,19 @@ namespace InsideSearch
         }
 
         /// <summary>
-        /// Copies Config.xml into the static fields. On any error the fields keep their previous
-        /// values. A missing element yields null for that field.
+        /// Copies Config.xml into the static fields. On any error the default settings are written,
+        /// as for a missing file. A missing element yields null for that field.
         /// </summary>
         public static void Read()
         {
             try
             {
                 XmlSerializer serializer = new XmlSerializer(typeof(ConfigSettings));
-                StreamReader reader = File.OpenText(Root.SettingsDirectory.FullName + Path.DirectorySeparatorChar + "Config.xml");
-                ConfigSettings cs = (ConfigSettings)serializer.Deserialize(reader);
-                reader.Close();
+                ConfigSettings cs;
+                using (StreamReader reader = File.OpenText(Root.SettingsDirectory.FullName + Path.DirectorySeparatorChar + "Config.xml"))
+                {
+                    cs = (ConfigSettings)serializer.Deserialize(reader);
+                }
 
                 Language = cs.Language;
                 OpenPorgram = cs.OpenPorgram;
@@ -80,6 +82,7 @@ namespace InsideSearch
             }
             catch (Exception e)
             {
+                CreateStandard();
             }
         }
 

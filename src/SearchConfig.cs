@@ -37,9 +37,10 @@ namespace InsideSearch
 		//
 		public static void ReadConfig(string config_file) {
 			XmlSerializer serializer = new XmlSerializer(typeof(ConfigSettings));
-			StreamReader reader = File.OpenText(config_file);
-			ConfigSettings configSettings = (ConfigSettings)serializer.Deserialize(reader);
-			reader.Close();
+			ConfigSettings configSettings;
+			using (StreamReader reader = File.OpenText(config_file)) {
+				configSettings = (ConfigSettings)serializer.Deserialize(reader);
+			}
 			
 			// An element missing from the XML leaves its field null, so these may become null
 			// rather than String.Empty.

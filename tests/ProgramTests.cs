@@ -93,6 +93,13 @@ namespace InsideSearch.Tests
 			Config.Load();
 			Assert.Contains("<Language>lng_German</Language>", File.ReadAllText(config_file));
 			Assert.Equal(Path.Combine(program.Folder, "InsideSearch"), Config.SearchConfigDirectory);
+			
+			// A save that failed can leave Config.xml empty; the next start gets the defaults too.
+			File.WriteAllText(config_file, "");
+			Config.SearchConfigDirectory = string.Empty;
+			Config.Load();
+			Assert.Contains("<Language>lng_German</Language>", File.ReadAllText(config_file));
+			Assert.Equal(Path.Combine(program.Folder, "InsideSearch"), Config.SearchConfigDirectory);
 		}
 	}
 }
