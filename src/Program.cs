@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using DE.Oneshell;
-using InsideSearch;
 using System.Collections.Generic;
 using System.Net;
 using System.Text;
@@ -60,8 +59,7 @@ namespace InsideSearch
         public static string GetUrlResponse(string url)
         {
 
-            string strResult = null;
-            WebRequest loReq = System.Net.WebRequest.Create(url);
+            WebRequest loReq = WebRequest.Create(url);
             StringBuilder lsbResult = new StringBuilder();
             // Disposing the reader and the response frees the connection, also when reading throws;
             // without that a later request waits for one.
@@ -81,10 +79,7 @@ namespace InsideSearch
                 }
             }
 
-            strResult = lsbResult.ToString();
-
-
-            return (strResult.ToString());
+            return lsbResult.ToString();
         }
 }
 }
