@@ -202,7 +202,7 @@ namespace InsideSearch
 					counter++;
 					// The float cast avoids integer division. With 3 of 8 files, 37.5 rounds to
 					// 38.
-					work_percentage = Convert.ToInt32((float)(((float)counter / (float)search_files.Count) * 100));
+					work_percentage = Convert.ToInt32((float)counter / search_files.Count * 100);
 					worker.ReportProgress(work_percentage);
 				}
 				
