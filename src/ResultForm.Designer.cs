@@ -95,7 +95,6 @@ namespace InsideSearch
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.progressBar1);
 			this.Controls.Add(this.textBox1);
-			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.MaximumSize = new System.Drawing.Size(893, 386);
 			this.MinimumSize = new System.Drawing.Size(893, 386);
 			this.Name = "ResultForm";
